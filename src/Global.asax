@@ -1,0 +1,1 @@
+<%@ Application Inherits="Sehir_Tanitim.MvcApplication" Language="C#" %>
