@@ -8,7 +8,7 @@ namespace Sehir_Tanitim.Models.Siniflar
         [HiddenInput(DisplayValue = false)]
         public int Id { get; set; }
 
-        [Required, DataType(DataType.ImageUrl)]
+        [Required]
         public string FotoUrl { get; set; }
     }
 }

@@ -14,7 +14,7 @@ namespace Sehir_Tanitim.Models.Siniflar
         [Required, DataType(DataType.MultilineText)]
         public string Aciklama { get; set; }
 
-        [Required, DataType(DataType.ImageUrl)]
+        [Required]
         public string GorselUrl { get; set; }
     }
 }
