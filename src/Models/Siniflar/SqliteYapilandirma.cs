@@ -14,7 +14,6 @@ namespace Sehir_Tanitim.Models.Siniflar
         public SqliteYapilandirma()
         {
             SetProviderFactory("System.Data.SQLite", SQLiteFactory.Instance);
-            SetProviderFactory("System.Data.SQLite.EF6", SQLiteProviderFactory.Instance);
             SetProviderServices("System.Data.SQLite", (DbProviderServices)SQLiteProviderFactory.Instance.GetService(typeof(DbProviderServices)));
             SetProviderFactoryResolver(this);
             SetDatabaseInitializer<BursaContext>(null);
