@@ -53,7 +53,9 @@ namespace Sehir_Tanitim.Controllers
             return View(p); // Hata varsa aynı sayfaya dön
         }
 
-        // GET: Slider/SliderSil (Slider silme işlemi)
+        // POST: Slider/SliderSil (Slider silme işlemi)
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult SliderSil(int? id)
         {
             if (id == null)
@@ -166,7 +168,9 @@ namespace Sehir_Tanitim.Controllers
             return View(p); // Hata varsa aynı sayfaya dön
         }
 
-        // GET: Admin/IntroductionSil (Tanıtım silme işlemi)
+        // POST: Admin/IntroductionSil (Tanıtım silme işlemi)
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult IntroductionSil(int? id)
         {
             if (id == null)
@@ -278,7 +282,9 @@ namespace Sehir_Tanitim.Controllers
             return View(p);
         }
 
-        // GET: Nufus/Sil
+        // POST: Nufus/Sil
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult NufusSil(int? id)
         {
             if (id == null)
@@ -401,7 +407,9 @@ namespace Sehir_Tanitim.Controllers
             return View(p);
         }
 
-        // GET: İlçe/Sil
+        // POST: İlçe/Sil
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult IlceSil(int? id)
         {
             if (id == null)
@@ -524,7 +532,9 @@ namespace Sehir_Tanitim.Controllers
         }
 
 
-        // GET: Turistik Yerler/Sil
+        // POST: Turistik Yerler/Sil
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult TuristikYerSil(int? id)
         {
             if (id == null)

@@ -75,6 +75,14 @@ namespace Sehir_Tanitim.Tests
         }
 
         [Fact]
+        public void SilmeYalnizcaAntiForgeryTokenliPostIleYapilir()
+        {
+            var silmeler = typeof(AdminController).GetMethods().Where(m => m.Name.EndsWith("Sil")).ToList();
+            Assert.Equal(5, silmeler.Count);
+            Assert.All(silmeler, m => Assert.True(m.IsDefined(typeof(HttpPostAttribute), false) && m.IsDefined(typeof(ValidateAntiForgeryTokenAttribute), false), m.Name));
+        }
+
+        [Fact]
         public void GecersizFormAyniSayfayiHataylaDonerVeKaydetmez()
         {
             var admin = Admin;
