@@ -24,7 +24,7 @@ namespace Sehir_Tanitim.Controllers
         // GET: Admin
         public ActionResult Index()
         {
-            List<Slider> sliderlistesi = (List<Slider>)c.Sliders.ToList();
+            List<Slider> sliderlistesi = c.Sliders.ToList();
             ViewBag.ActiveMenu = "Slider";
             return View(sliderlistesi);
         }
@@ -138,7 +138,7 @@ namespace Sehir_Tanitim.Controllers
 
         public ActionResult TanitimGetir()
         {
-            List<Introduction> introlistesi = (List<Introduction>)c.Introductions.ToList();
+            List<Introduction> introlistesi = c.Introductions.ToList();
             ViewBag.ActiveMenu = "Tanıtım";
             return View(introlistesi);
         }
