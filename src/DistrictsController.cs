@@ -15,8 +15,8 @@ namespace Sehir_Tanitim.Controllers
         {
             // Take(6) runs without OrderBy, so which six districts are shown is up to the
             // database; an empty table gives an empty list, not null.
-            List<District> sehirList = db.Districts.Take(6).ToList();
-            return View(sehirList);
+            List<District> districtList = db.Districts.Take(6).ToList();
+            return View(districtList);
         }
     }
 }

@@ -15,8 +15,8 @@ namespace Sehir_Tanitim.Controllers
         {
             // Take(6) without OrderBy leaves the choice of tourist places to database order; an
             // empty table gives an empty list.
-            List<TouristPlace> sehirList = db.TouristPlaces.Take(6).ToList();
-            return View(sehirList);
+            List<TouristPlace> touristPlaceList = db.TouristPlaces.Take(6).ToList();
+            return View(touristPlaceList);
         }
     }
 }
